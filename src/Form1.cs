@@ -19,9 +19,9 @@ namespace VelveMex
         /// </summary>
         private static int dataGridViewSorted = 0;
         private static int columnLastSorted = 10;
-        private static PrivateFontCollection normalFont = new PrivateFontCollection();
-        private static PrivateFontCollection semiboldFont = new PrivateFontCollection();
-        private static PrivateFontCollection boldFont = new PrivateFontCollection();
+        private static FormFontCollection normalFont = new FormFontCollection();
+        private static FormFontCollection semiboldFont = new FormFontCollection();
+        private static FormFontCollection boldFont = new FormFontCollection();
         private static List<Panel> selectedCells = new List<Panel>();
         /// <summary>
         /// Index 0 is blank so that a letter's index equals its grid row: A is row 1, H is row 8.

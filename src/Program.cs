@@ -63,6 +63,8 @@ namespace VelveMex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // PDFsharp finds no system font here; its own failsafe resolver serves every PDF.
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
             // Null settings collections are replaced by empty ones and saved, so later code can
             // call Add and Contains on them directly.
             if (Properties.Settings.Default.SavedSolutions == null)

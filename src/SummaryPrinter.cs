@@ -20,9 +20,9 @@ namespace VelveMex
             page.Orientation = PdfSharp.PageOrientation.Landscape;
             
             XGraphics gfx = XGraphics.FromPdfPage(page);
-            XFont fontTitle = new XFont("Times New Roman", 10, XFontStyle.Bold);
+            XFont fontTitle = new XFont("Times New Roman", 10, XFontStyleEx.Bold);
             XFont fontMut = new XFont("Times New Roman", 8);
-            XFont fontMutB = new XFont("Times New Roman", 8, XFontStyle.Bold);
+            XFont fontMutB = new XFont("Times New Roman", 8, XFontStyleEx.Bold);
             gfx.DrawString("Дата обсчета результатов исследования: " + DateTime.Now.ToString("d.MM.yyyy"),
                 fontTitle, XBrushes.Black,
                 new XRect(31, 30, (double)page.Width / 2, (int)(fontMutB.Height * 1.5)),

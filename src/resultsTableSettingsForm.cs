@@ -16,8 +16,8 @@ namespace VelveMex
         /// Static, so every instance shares these collections; the constructor adds the files and
         /// then uses Families[0] of each.
         /// </summary>
-        private static System.Drawing.Text.PrivateFontCollection normalFont = new System.Drawing.Text.PrivateFontCollection();
-        private static System.Drawing.Text.PrivateFontCollection semiboldFont = new System.Drawing.Text.PrivateFontCollection();
+        private static FormFontCollection normalFont = new FormFontCollection();
+        private static FormFontCollection semiboldFont = new FormFontCollection();
 
         /// <summary>
         /// Loads the saved column choice and derives each group box from it. The setting must hold

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace VelveMex
+{
+    class LayoutPrinter
+    {
+        public void printLayout(Dictionary<string, List<string>> plateLayout)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace VelveMex
+{
+    public partial class ParametersForm : Form
+    {
+        public ParametersForm()
+        {
+        }
+    }
+}
