@@ -24,6 +24,11 @@ namespace PcrPlateAnalysis.Tests
 
         public static string BaseDir = AppDomain.CurrentDomain.BaseDirectory;
 
+        public static string Data(string name)
+        {
+            return Path.Combine(BaseDir, "Data", name);
+        }
+
         public static Form1 Form
         {
             get
@@ -127,7 +132,7 @@ namespace PcrPlateAnalysis.Tests
         /// <summary>Types a full path into the next open or save dialog and confirms it.</summary>
         public static void OnFileDialog(string path)
         {
-            OnDialog(f => f.Controls.Find("fileNameComboBox", true).Length > 0 || f.GetType().Name.Contains("FileDialog"), f =>
+            OnDialog(f => f.GetType().Name == "DialogForm", f =>
             {
                 ComboBox name = f.Controls.OfType<Control>().SelectMany(all).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 name.Text = path;

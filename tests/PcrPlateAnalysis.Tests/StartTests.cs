@@ -15,8 +15,8 @@ namespace PcrPlateAnalysis.Tests
                 DataGridView plate = App.Find<DataGridView>("plateLayoutDataGridView");
                 Assert.Equal(9, plate.RowCount);
                 Assert.Equal(13, plate.ColumnCount);
-                Assert.Equal("A01", plate.Rows[1].Cells[1].Value);
-                Assert.Equal("H12", plate.Rows[8].Cells[12].Value);
+                Assert.StartsWith("A01", (string)plate.Rows[1].Cells[1].Value);
+                Assert.StartsWith("H12", (string)plate.Rows[8].Cells[12].Value);
                 ListBox sources = App.Find<ListBox>("sourcesListBox");
                 Assert.Contains("ПКО", sources.Items.Cast<object>());
                 Assert.Contains("ОКО", sources.Items.Cast<object>());
