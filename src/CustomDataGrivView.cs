@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VelveMex
@@ -11,6 +12,27 @@ namespace VelveMex
         public CustomDataGrivView()
         {
             DoubleBuffered = true;
+        }
+
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new RowCollection(this);
+        }
+
+        /// <summary>
+        /// Result rows may carry more fields than the table has columns. The .NET grid drops the
+        /// values past the last column, while Mono's adds a cell for each; this drops them here too.
+        /// </summary>
+        private class RowCollection : DataGridViewRowCollection
+        {
+            public RowCollection(DataGridView grid) : base(grid)
+            {
+            }
+
+            public override int Add(params object[] values)
+            {
+                return base.Add(values.Take(DataGridView.ColumnCount).ToArray());
+            }
         }
     }
 }

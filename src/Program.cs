@@ -1141,6 +1141,8 @@ namespace VelveMex
                     resultadd = nameSample + ";-;-;-;Не найден;Проверьте верно ли указан тип ПЦР (К) для этого образца";
                     for (byte j = 0; j <= 6; j++)
                     {
+                        // Each mutation group starts its own column after the previous one.
+                        resultadd += ";";
                         if (compiledPlates.ContainsKey(nameSample + ";" + allMutations[j]))
                         {
                             if (compiledPlates[nameSample + ";" + allMutations[j]][3] == null)

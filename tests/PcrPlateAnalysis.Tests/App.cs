@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -73,6 +74,24 @@ namespace PcrPlateAnalysis.Tests
             Exception failed = error ?? dialogError;
             dialogError = null;
             if (failed != null) ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        /// <summary>The results grid's rows by their first cells, "name" or "name;dilution".</summary>
+        public static Dictionary<string, string[]> Rows(int keyCells = 1)
+        {
+            Dictionary<string, string[]> rows = new Dictionary<string, string[]>();
+            foreach (DataGridViewRow row in Form.resultsDataGridView.Rows)
+            {
+                string[] cells = row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+                rows[string.Join(";", cells.Take(keyCells))] = cells;
+            }
+            return rows;
+        }
+
+        /// <summary>Switches to the tab, as its button does.</summary>
+        public static void Tab(int pcrType)
+        {
+            Click(pcrType == 0 ? "controlPCRTabButton" : "allelePCRTabButton");
         }
 
         public static T Find<T>(string name) where T : Control
