@@ -124,10 +124,13 @@ namespace PcrPlateAnalysis.Tests
             });
         }
 
-        /// <summary>Types a full path into the next open or save dialog and confirms it.</summary>
+        /// <summary>
+        /// Types a full path into the next open or save dialog and confirms it. Mono's file dialog
+        /// is a CommonDialog+DialogForm with unnamed controls, known by its MWFFileView.
+        /// </summary>
         public static void OnFileDialog(string path)
         {
-            OnDialog(f => f.Controls.Find("fileNameComboBox", true).Length > 0 || f.GetType().Name.Contains("FileDialog"), f =>
+            OnDialog(f => f.Controls.Find("fileNameComboBox", true).Length > 0 || f.GetType().Name.Contains("FileDialog") || f.Controls.OfType<Control>().Any(c => c.GetType().Name == "MWFFileView"), f =>
             {
                 ComboBox name = f.Controls.OfType<Control>().SelectMany(all).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 name.Text = path;
