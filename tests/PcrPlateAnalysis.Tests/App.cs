@@ -148,7 +148,10 @@ namespace PcrPlateAnalysis.Tests
             });
         }
 
-        /// <summary>Types a full path into the next open or save dialog and confirms it.</summary>
+        /// <summary>
+        /// Types a full path into the next open or save dialog and confirms it. Mono's file dialog
+        /// is a CommonDialog+DialogForm with unnamed controls, known by its MWFFileView.
+        /// </summary>
         public static void OnFileDialog(string path)
         {
             OnDialog(f => f.GetType().Name == "DialogForm", f =>
