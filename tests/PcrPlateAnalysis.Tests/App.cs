@@ -22,6 +22,7 @@ namespace PcrPlateAnalysis.Tests
     {
         private static Form1 form;
         private static Exception dialogError;
+        private static List<System.Windows.Forms.Timer> watchers = new List<System.Windows.Forms.Timer>();
 
         public static string BaseDir = AppDomain.CurrentDomain.BaseDirectory;
 
@@ -44,6 +45,10 @@ namespace PcrPlateAnalysis.Tests
 
         private static void start()
         {
+            // A program started as an .exe has its base directory ending in "/", which the paths
+            // built in Form1 need; the test host's does not.
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = BaseDir = BaseDir.TrimEnd('/') + "/";
             // The folders the build puts beside the program.
             foreach (string folder in new[] { "SavedPlateLayoutsControl", "SavedPlateLayoutsAllele", "SavedResultsControl", "SavedResultsAllele" })
                 Directory.CreateDirectory(Path.Combine(BaseDir, folder));
@@ -71,6 +76,12 @@ namespace PcrPlateAnalysis.Tests
                 catch (Exception ex) { error = ex; }
             }));
             if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(120))) throw new TimeoutException("The UI thread did not return");
+            // Watchers whose dialog never came are dropped, so they answer nothing later.
+            Form.Invoke((MethodInvoker)(() =>
+            {
+                foreach (System.Windows.Forms.Timer timer in watchers) timer.Dispose();
+                watchers.Clear();
+            }));
             Exception failed = error ?? dialogError;
             dialogError = null;
             if (failed != null) ExceptionDispatchInfo.Capture(failed).Throw();
@@ -104,6 +115,12 @@ namespace PcrPlateAnalysis.Tests
             throw new Exception("No control " + name);
         }
 
+        /// <summary>Raises a control's protected On... event method, as a mouse or key does.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
         public static void Click(string name)
         {
             Find<Button>(name).PerformClick();
@@ -117,12 +134,12 @@ namespace PcrPlateAnalysis.Tests
         public static void OnDialog(Func<Form, bool> match, Action<Form> answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            watchers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
                 if (dialog == null) return;
                 timer.Stop();
-                timer.Dispose();
                 try { answer(dialog); }
                 catch (Exception ex)
                 {
