@@ -51,6 +51,7 @@ namespace VelveMex
             this.plateLayoutBorderPanel = new System.Windows.Forms.Panel();
             this.plateLayoutDataGridView = new System.Windows.Forms.DataGridView();
             this.button1 = new System.Windows.Forms.Button();
+            this.parametersButton = new System.Windows.Forms.Button();
             this.panel3 = new System.Windows.Forms.Panel();
             this.resultsRbutton = new System.Windows.Forms.Button();
             this.resultsVbutton = new System.Windows.Forms.Button();
@@ -134,6 +135,7 @@ namespace VelveMex
             this.panel2.Controls.Add(this.dropPanel);
             this.panel2.Controls.Add(this.plateLayoutBorderPanel);
             this.panel2.Controls.Add(this.button1);
+            this.panel2.Controls.Add(this.parametersButton);
             this.panel2.Controls.Add(this.choosePlatesLabel);
             this.panel2.Location = new System.Drawing.Point(0, 0);
             this.panel2.Name = "panel2";
@@ -519,6 +521,19 @@ namespace VelveMex
             this.button1.TabIndex = 22;
             this.button1.UseVisualStyleBackColor = false;
             this.button1.Click += new System.EventHandler(this.button1_Click);
+
+            this.parametersButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.parametersButton.BackColor = System.Drawing.Color.Transparent;
+            this.parametersButton.BackgroundImage = global::VelveMex.Properties.Resources.button_settings;
+            this.parametersButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.parametersButton.FlatAppearance.BorderSize = 0;
+            this.parametersButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.parametersButton.Location = new System.Drawing.Point(1054, 47);
+            this.parametersButton.Name = "parametersButton";
+            this.parametersButton.Size = new System.Drawing.Size(25, 25);
+            this.parametersButton.TabIndex = 40;
+            this.parametersButton.UseVisualStyleBackColor = false;
+            this.parametersButton.Click += new System.EventHandler(this.parametersButton_Click);
 
             this.panel3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
@@ -1065,5 +1080,6 @@ namespace VelveMex
         private System.Windows.Forms.Button results13Dbutton;
         private System.Windows.Forms.Label G13Label;
         private System.Windows.Forms.Label G12Label;
+        private System.Windows.Forms.Button parametersButton;
     }
 }
