@@ -9,7 +9,7 @@ namespace PcrPlateAnalysis.Tests
     {
         private static string[] mutations = { "G12C", "G12S", "G12R", "G12V", "G12D", "G12A", "G13D" };
 
-        private static void process(int pcrType, string file)
+        internal static void process(int pcrType, string file)
         {
             App.Tab(pcrType);
             Program.setBlankCells(Program.plateLayout.Keys.ToList());
