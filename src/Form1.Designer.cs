@@ -67,6 +67,7 @@ namespace VelveMex
             this.resultsValidityLabel = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.printResultsButton = new System.Windows.Forms.Button();
+            this.createPDFButton = new System.Windows.Forms.Button();
             this.calculateSolutionButton = new System.Windows.Forms.Button();
             this.minimizeButton = new System.Windows.Forms.Button();
             this.addResultsButton = new System.Windows.Forms.Button();
@@ -720,6 +721,7 @@ namespace VelveMex
             this.panel1.BackColor = System.Drawing.Color.Transparent;
             this.panel1.BackgroundImage = global::VelveMex.Properties.Resources.results_tab_background;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.panel1.Controls.Add(this.createPDFButton);
             this.panel1.Controls.Add(this.printResultsButton);
             this.panel1.Controls.Add(this.calculateSolutionButton);
             this.panel1.Controls.Add(this.minimizeButton);
@@ -745,6 +747,18 @@ namespace VelveMex
             this.printResultsButton.TabIndex = 18;
             this.printResultsButton.UseVisualStyleBackColor = false;
             this.printResultsButton.Click += new System.EventHandler(this.printSummary_Click);
+
+            this.createPDFButton.BackColor = System.Drawing.Color.Transparent;
+            this.createPDFButton.BackgroundImage = global::VelveMex.Properties.Resources.button_make_conclusion;
+            this.createPDFButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.createPDFButton.FlatAppearance.BorderSize = 0;
+            this.createPDFButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.createPDFButton.Location = new System.Drawing.Point(6, 6);
+            this.createPDFButton.Name = "createPDFButton";
+            this.createPDFButton.Size = new System.Drawing.Size(186, 30);
+            this.createPDFButton.TabIndex = 24;
+            this.createPDFButton.UseVisualStyleBackColor = false;
+            this.createPDFButton.Click += new System.EventHandler(this.createPDFButton_Click);
 
             this.calculateSolutionButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.calculateSolutionButton.BackColor = System.Drawing.Color.Transparent;
@@ -1007,6 +1021,7 @@ namespace VelveMex
         private System.Windows.Forms.Label choosePlatesLabel;
         private System.Windows.Forms.Button processPlatesButton;
         private System.Windows.Forms.Button printResultsButton;
+        private System.Windows.Forms.Button createPDFButton;
         private System.Windows.Forms.Label progNameLabel;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel dropPanel;

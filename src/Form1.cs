@@ -107,6 +107,7 @@ namespace VelveMex
             collapseTableButtonSq.Hide();
             tableSettingsButtonSq.Hide();
             printResultsButton.Hide();
+            createPDFButton.Hide();
             resultsKbutton.Hide();
             resultsCbutton.Hide();
             resultsSbutton.Hide();
@@ -198,6 +199,7 @@ namespace VelveMex
                 collapseTableButtonSq.Show();
                 tableSettingsButtonSq.Show();
                 printResultsButton.Show();
+                createPDFButton.Show();
                 resultsKbutton.Show();
                 resultsCbutton.Show();
                 resultsSbutton.Show();
@@ -247,6 +249,7 @@ namespace VelveMex
                 collapseTableButtonSq.Hide();
                 tableSettingsButtonSq.Hide();
                 printResultsButton.Hide();
+                createPDFButton.Hide();
                 resultsKbutton.Hide();
                 resultsCbutton.Hide();
                 resultsSbutton.Hide();
@@ -880,11 +883,12 @@ namespace VelveMex
         }
 
         /// <summary>
-        /// Builds the allele table with 34 columns. Column 0 is the sample. Columns 1–5 are the
+        /// Builds the allele table with 35 columns. Column 0 is the sample. Columns 1–5 are the
         /// control group (Ctc, mean Ctc, delta, result, comment). Then come seven groups of four
         /// (Ct, delta, result, comment) starting at 6, 10, 14, 18, 22, 26 and 30 for G12C, G12S,
         /// G12R, G12V, G12D, G12A and G13D. Result columns are thus 4, 8, …, 32 and comment columns
-        /// 5, 9, …, 33. The following all hard-code these indices: fillResultsTable, loadResults,
+        /// 5, 9, …, 33. Column 34, "Печать", is the checkbox ticking samples for the conclusion.
+        /// The following all hard-code these indices: fillResultsTable, loadResults,
         /// the paint handler, the collapse code, the group buttons and printSummary_Click.
         /// </summary>
         private void formatResultsTableForAllele()
@@ -930,6 +934,8 @@ namespace VelveMex
             {
                 column.ReadOnly = true;
             }
+            // The last column ticks samples for the conclusion; it stays editable.
+            resultsDataGridView.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Печать" });
             // Comment columns stay hidden. resultsDGV_CellFormatting shows their text as the
             // tooltip of the result column to their left.
             resultsDataGridView.Columns[5].Visible = false;
@@ -952,7 +958,7 @@ namespace VelveMex
 
             // Each width is the measured width of its sample text in the header font plus 25 px.
             // The numeric sample sizes the Ct cells, which hold two values.
-            string[] headerTexts = { "ДНКДНК", "88,88; 88,88;", "Средний Ctc", "Дельта (K)", "Концентрация ДНК не достаточна", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий" };
+            string[] headerTexts = { "ДНКДНК", "88,88; 88,88;", "Средний Ctc", "Дельта (K)", "Концентрация ДНК не достаточна", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "88,88; 88,88;", "88,88; 88,88;", "Отрицательный", "Комментарий", "Печать" };
 
             for (int i = 0; i < resultsDataGridView.Columns.Count; i++)
             {
@@ -1881,7 +1887,7 @@ namespace VelveMex
                     foreach (DataGridViewRow row in resultsDataGridView.Rows)
                     {
                         string name = "";
-                        for (int i = 0; i < row.Cells.Count; i++) name += row.Cells[i].Value.ToString() + ";";
+                        for (int i = 0; i < row.Cells.Count; i++) name += Convert.ToString(row.Cells[i].Value) + ";";
                         outputFile.WriteLine(name);
                     }
                 }
@@ -1961,8 +1967,13 @@ namespace VelveMex
                 while (!sr.EndOfStream)
                 {
                     string line = sr.ReadLine();
+                    // A .ccl file goes on after its rows; loadConclusion reads the rest.
+                    if (line == "End of results") break;
                     string[] resultRow = line.Split(';');
-                    resultsDataGridView.Rows.Add(resultRow);
+                    // The allele tick is not taken as text: it is set from field 34, which reads
+                    // "True" or "true" when ticked.
+                    resultsDataGridView.Rows.Add(resultRow.Take(34).ToArray());
+                    if (Program.pcrType != 0 && resultRow.Length > 34 && resultRow[34].ToLower() == "true") resultsDataGridView.Rows[rowIndex].Cells["Печать"].Value = true;
                     if (Program.pcrType == 0)
                     {
                         if (resultsValidityLabel.Text.Contains("Данные пригодны.") & (resultRow[5] == "Концентрация ДНК достаточна" || resultRow[5] == "Концентрация ДНК оптимальна") && (resultRow[0] != "ПКО" && resultRow[0] != "ОКО")) resultsDataGridView.Rows[rowIndex].DefaultCellStyle.BackColor = Color.FromArgb(255, 244, 191);

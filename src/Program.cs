@@ -1169,14 +1169,14 @@ namespace VelveMex
             // диалоговое окно с заключением открываем только для аллельно-специфичного типа ПЦР
             if (pcrType != 0)
             {
-                // Only rows ticked in checkbox column 11, other than ПКО and ОКО, become samples
-                // for the conclusion.
+                // Only rows ticked in the "Печать" checkbox column, other than ПКО and ОКО,
+                // become samples for the conclusion.
                 Dictionary<string, List<string>> samples = new Dictionary<string, List<string>>();
                 foreach (DataGridViewRow rowResult in mainForm.resultsDataGridView.Rows)
                 {
                     if ((rowResult.Cells[0].Value.ToString() != "ПКО") && (rowResult.Cells[0].Value.ToString() != "ОКО"))
                     {
-                        var cell = (DataGridViewCheckBoxCell)rowResult.Cells[11];
+                        var cell = (DataGridViewCheckBoxCell)rowResult.Cells["Печать"];
                         if (cell.Value != null)
                         {
                             if (Convert.ToBoolean(cell.Value))
@@ -1241,11 +1241,12 @@ namespace VelveMex
         /// </summary>
         public static void printPDF(string filePath)
         {
+            saveConclusionForm();
+            // Written after saveConclusionForm, so the .ccl holds what the form holds now.
             if (conclForm.saveCclCB.Checked)
             {
                 saveConclusion();
             }
-            saveConclusionForm();
             // Must follow saveConclusionForm, which replaces patients with what the form holds.
             savePatients();
             conclForm.updateSavedPatients();
@@ -1264,11 +1265,10 @@ namespace VelveMex
                 foreach (DataGridViewRow resultRow in mainForm.resultsDataGridView.Rows)
                 {
                     string resultStr = "";
-                    // Every cell except the last is written followed by ";", then column 11's
-                    // checkbox as "true" or "false". These two coincide when the grid has twelve
-                    // columns.
+                    // Every cell except the last is written followed by ";", then the last, the
+                    // "Печать" checkbox, as "true" or "false".
                     for (int i = 0; i < resultRow.Cells.Count - 1; i++) resultStr = resultStr + resultRow.Cells[i].Value.ToString() + ";";
-                    var cell = (DataGridViewCheckBoxCell)resultRow.Cells[11];
+                    var cell = (DataGridViewCheckBoxCell)resultRow.Cells["Печать"];
                     if (cell.Value != null)
                     {
                         if (Convert.ToBoolean(cell.Value))
