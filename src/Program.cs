@@ -812,7 +812,7 @@ namespace VelveMex
                         compiledPlates.Remove("ПКО;" + allMutations[j]);
                     } else
                     {
-                        examResult += ";-;-;-;Не найден;";
+                        examResult += ";-;-;Не найден;";
                         checkAllelComp = false;
                     }
                     addNote = ";";
@@ -836,7 +836,7 @@ namespace VelveMex
                         }
                         if (compiledPlates["ОКО;" + allMutations[j]][4] > QCroxK)
                         {
-                            controlType += "Hе прошел по ROX (CtROX=" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][4]) + "), ";
+                            controlType += "Не прошел по ROX (CtROX=" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][4]) + "), ";
                             addNote = ";возможно наличие ингибиторов или ошибки постановки ПЦР";
                             checkAllelComp2 = false;
                         }

@@ -115,6 +115,15 @@ namespace PcrPlateAnalysis.Tests
             throw new Exception("No control " + name);
         }
 
+        /// <summary>The text of a written PDF, pages parted by form feeds (pdftotext).</summary>
+        public static string PdfText(string path, string options = "")
+        {
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", options + " \"" + path + "\" -") { RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return text;
+        }
+
         /// <summary>Raises a control's protected On... event method, as a mouse or key does.</summary>
         public static void Raise(Control control, string onEvent, EventArgs args)
         {

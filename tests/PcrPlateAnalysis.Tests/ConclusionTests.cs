@@ -114,9 +114,7 @@ namespace PcrPlateAnalysis.Tests
                 Assert.False(App.Find<Button>("createPDFButton").Visible);
             });
 
-            Process text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-            string[] pages = text.StandardOutput.ReadToEnd().Split('\f');
-            text.WaitForExit();
+            string[] pages = App.PdfText(pdf).Split('\f');
             Assert.Equal(3, pages.Length);
             Assert.All(new[] { "Лаборатория генетики", "Городская больница", "Петров П. П.", "Заключение не является диагнозом." }, s => Assert.Contains(s, pages[1]));
             Assert.Contains("Иванов Иван", pages[0]);

@@ -45,9 +45,7 @@ namespace PcrPlateAnalysis.Tests
             });
             // No PDF viewer here: Process.Start fails after the file is written.
             Assert.Single(messages);
-            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -") { RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = Encoding.UTF8 });
-            string[] lines = pdftotext.StandardOutput.ReadToEnd().Split('\n');
-            pdftotext.WaitForExit();
+            string[] lines = App.PdfText(path, "-layout").Split('\n');
 
             Assert.Contains("Раскладка планшета", lines[0]);
             var a01 = at(lines, "A01");
