@@ -9,14 +9,9 @@ namespace PcrPlateAnalysis.Tests
 {
     public class AlleleTableTests
     {
-        private static DataGridView grid
-        {
-            get { return App.Form.resultsDataGridView; }
-        }
-
         private static bool[] visible(int from, int to)
         {
-            return Enumerable.Range(from, to - from + 1).Select(i => grid.Columns[i].Visible).ToArray();
+            return Enumerable.Range(from, to - from + 1).Select(i => App.Grid.Columns[i].Visible).ToArray();
         }
 
         [Fact]
@@ -54,7 +49,7 @@ namespace PcrPlateAnalysis.Tests
                 App.Click("tableSettingsButtonSq");
                 Assert.Equal(new[] { false, true, true, false }, visible(6, 9));
                 // The group captions paint over the header.
-                grid.DrawToBitmap(new Bitmap(grid.Width, grid.Height), grid.ClientRectangle);
+                App.Grid.DrawToBitmap(new Bitmap(App.Grid.Width, App.Grid.Height), App.Grid.ClientRectangle);
                 App.Tab(0);
             });
         }
@@ -73,7 +68,7 @@ namespace PcrPlateAnalysis.Tests
                 Assert.Equal(new[] { "-", "-", "Не найден", "" }, rows["ПКО"].Skip(6).Take(4));
                 Assert.Equal(new[] { "21.0", "3.0", "Прошел" }, rows["ПКО"].Skip(10).Take(3));
                 Assert.Equal("Не прошел по ROX (CtROX=25.0), прошел по FAM", rows["ОКО"][12]);
-                DataGridViewRow negative = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "ОКО");
+                DataGridViewRow negative = App.Grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "ОКО");
                 Assert.Equal(Color.FromArgb(148, 50, 135), negative.Cells[12].Style.ForeColor);
                 App.Tab(0);
             });
@@ -87,12 +82,12 @@ namespace PcrPlateAnalysis.Tests
                 App.Tab(1);
                 Assert.Equal(1, Program.pcrType);
                 Assert.Equal(new[] { "Контрольная", "G12C", "G12S", "G12R", "G12V", "G12D", "G12A", "G13D" }, App.Find<ListBox>("optionsListBox").Items.Cast<string>());
-                Assert.Equal("Печать", grid.Columns[grid.ColumnCount - 1].Name);
+                Assert.Equal("Печать", App.Grid.Columns[App.Grid.ColumnCount - 1].Name);
                 Assert.True(App.Find<Button>("printResultsButton").Visible && App.Find<Button>("createPDFButton").Visible);
                 Assert.False(App.Find<Button>("addOptionButton").Visible);
                 App.Tab(0);
                 Assert.Equal(0, Program.pcrType);
-                Assert.Equal(6, grid.ColumnCount);
+                Assert.Equal(6, App.Grid.ColumnCount);
                 Assert.False(App.Find<Button>("printResultsButton").Visible || App.Find<Button>("createPDFButton").Visible);
                 Assert.True(App.Find<Button>("addOptionButton").Visible);
 

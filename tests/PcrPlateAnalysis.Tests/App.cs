@@ -99,6 +99,19 @@ namespace PcrPlateAnalysis.Tests
             return rows;
         }
 
+        public static DataGridView Grid
+        {
+            get { return Form.resultsDataGridView; }
+        }
+
+        /// <summary>Opens the results file on the tab, on a plate cleared first.</summary>
+        public static void OpenPlate(int pcrType, string file)
+        {
+            Tab(pcrType);
+            Program.setBlankCells(Program.plateLayout.Keys.ToList());
+            Program.setPlatePath(Data(file));
+        }
+
         /// <summary>Switches to the tab, as its button does.</summary>
         public static void Tab(int pcrType)
         {

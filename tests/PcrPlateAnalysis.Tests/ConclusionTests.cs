@@ -16,13 +16,9 @@ namespace PcrPlateAnalysis.Tests
         /// <summary>Processes allele.xml: ПКО, ОКО and Образец 1 to 3.</summary>
         private static DataGridView processAllele()
         {
-            App.Tab(1);
-            Program.setBlankCells(Program.plateLayout.Keys.ToList());
-            Program.setPlatePath(App.Data("allele.xml"));
-            foreach (string mutation in new[] { "G12C", "G12S", "G12R", "G12V", "G12D", "G12A", "G13D" }) Program.QCfamAC[mutation] = 22;
-            Program.processPlates();
+            ProcessingTests.process(1, "allele.xml");
             Directory.CreateDirectory(folder);
-            return App.Form.resultsDataGridView;
+            return App.Grid;
         }
 
         private static DataGridViewRow row(DataGridView grid, string sample)

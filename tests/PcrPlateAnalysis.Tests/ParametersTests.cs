@@ -8,13 +8,6 @@ namespace PcrPlateAnalysis.Tests
 {
     public class ParametersTests
     {
-        private static void openPlate(int pcrType, string file)
-        {
-            App.Tab(pcrType);
-            Program.setBlankCells(Program.plateLayout.Keys.ToList());
-            Program.setPlatePath(App.Data(file));
-        }
-
         private static TextBox box(Form dialog, string name)
         {
             return (TextBox)dialog.Controls[name];
@@ -37,7 +30,7 @@ namespace PcrPlateAnalysis.Tests
             App.Run(() =>
             {
                 // ПКО's mean FAM Ct is 19.0.
-                openPlate(0, "standard.csv");
+                App.OpenPlate(0, "standard.csv");
                 Program.QCroxK = 24;
                 Label verdict = App.Find<Label>("resultsValidityLabel");
                 process("famKTB", "18,9");
@@ -56,7 +49,7 @@ namespace PcrPlateAnalysis.Tests
             App.Run(() =>
             {
                 // Every mutation ПКО has FAM Ct 21.0.
-                openPlate(1, "allele.xml");
+                App.OpenPlate(1, "allele.xml");
                 Program.QCfamK = 20;
                 Program.QCfamAC.Clear();
                 string shownG12S = null;

@@ -11,9 +11,7 @@ namespace PcrPlateAnalysis.Tests
 
         internal static void process(int pcrType, string file)
         {
-            App.Tab(pcrType);
-            Program.setBlankCells(Program.plateLayout.Keys.ToList());
-            Program.setPlatePath(App.Data(file));
+            App.OpenPlate(pcrType, file);
             Program.QCroxK = 24;
             Program.QCfamK = 20;
             foreach (string mutation in mutations) Program.QCfamAC[mutation] = 22;

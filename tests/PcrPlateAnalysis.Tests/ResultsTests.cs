@@ -10,11 +10,6 @@ namespace PcrPlateAnalysis.Tests
 {
     public class ResultsTests
     {
-        private static DataGridView grid
-        {
-            get { return App.Form.resultsDataGridView; }
-        }
-
         private static List<string> rowTexts()
         {
             return App.Rows().Values.Select(cells => string.Join(";", cells)).ToList();
@@ -31,27 +26,27 @@ namespace PcrPlateAnalysis.Tests
             {
                 ProcessingTests.process(pcrType, plate);
                 List<string> processed = rowTexts();
-                int count = grid.Rows.Count;
+                int count = App.Grid.Rows.Count;
                 string verdict = App.Find<Label>("resultsValidityLabel").Text;
                 App.OnFileDialog(path);
                 App.Click("saveResultsButton");
                 Assert.Equal(verdict, File.ReadLines(path).First());
                 Assert.Equal(count + 1, File.ReadLines(path).Count());
 
-                grid.Rows.Clear();
+                App.Grid.Rows.Clear();
                 App.Find<Label>("resultsValidityLabel").Text = "";
                 App.OnFileDialog(path);
                 App.Click("loadResultsButton");
                 Assert.Equal(processed, rowTexts());
                 Assert.Equal(verdict, App.Find<Label>("resultsValidityLabel").Text);
-                Assert.Equal(new[] { "ПКО", "ОКО" }, grid.Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells[0].Value));
+                Assert.Equal(new[] { "ПКО", "ОКО" }, App.Grid.Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells[0].Value));
 
                 App.OnFileDialog(path);
                 App.Click("addResultsButton");
-                Assert.Equal(2 * count, grid.Rows.Count);
+                Assert.Equal(2 * count, App.Grid.Rows.Count);
                 int result = pcrType == 0 ? 5 : 4;
                 // A reloaded row is coloured as a processed one.
-                Assert.Equal(grid.Rows[1].Cells[result].Style.ForeColor, grid.Rows[count + 1].Cells[result].Style.ForeColor);
+                Assert.Equal(App.Grid.Rows[1].Cells[result].Style.ForeColor, App.Grid.Rows[count + 1].Cells[result].Style.ForeColor);
                 App.Tab(0);
             });
         }
@@ -62,12 +57,12 @@ namespace PcrPlateAnalysis.Tests
             App.Run(() =>
             {
                 ProcessingTests.process(0, "standard.csv");
-                // The grid sorts on a header click, then Form1 sorts again with MyComparer.
-                grid.Sort(grid.Columns[3], ListSortDirection.Ascending);
-                List<string> means = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).Where(v => v != "-").ToList();
+                // The App.Grid sorts on a header click, then Form1 sorts again with MyComparer.
+                App.Grid.Sort(App.Grid.Columns[3], ListSortDirection.Ascending);
+                List<string> means = App.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).Where(v => v != "-").ToList();
                 Assert.Equal(new[] { "14.8", "19.0", "22.4", "23.0" }, means);
-                grid.Sort(grid.Columns[3], ListSortDirection.Ascending);
-                means = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).Where(v => v != "-").ToList();
+                App.Grid.Sort(App.Grid.Columns[3], ListSortDirection.Ascending);
+                means = App.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).Where(v => v != "-").ToList();
                 Assert.Equal(new[] { "23.0", "22.4", "19.0", "14.8" }, means);
             });
         }
