@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace VelveMex
@@ -12,6 +13,23 @@ namespace VelveMex
         public CustomDataGrivView()
         {
             DoubleBuffered = true;
+        }
+
+        /// <summary>
+        /// Mono keeps the first shown column of a table scrolled sideways when its columns are
+        /// cleared, so the new table is shown from there and its OnPaint reads past the last of
+        /// fewer columns. The first new column scrolls it back, as .NET does.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            FieldInfo firstShownColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (ColumnCount == 1 && firstShownColumn != null)
+            {
+                firstShownColumn.SetValue(this, 0);
+                HorizontalScrollBar.Value = 0;
+                HorizontalScrollingOffset = 0;
+            }
+            base.OnColumnAdded(e);
         }
 
         protected override DataGridViewRowCollection CreateRowsInstance()

@@ -717,7 +717,9 @@ namespace VelveMex
         {
             string testText = "DRB1*1303";
             int cellWidth = plateLayoutDataGridView.Size.Width / 13;
-            int cellHeight = plateLayoutDataGridView.Size.Height / 9;
+            // Mono draws a cell's text in whole lines only, within the cell less its bottom border
+            // and a 3 px margin.
+            int cellHeight = plateLayoutDataGridView.Size.Height / 9 - (Type.GetType("Mono.Runtime") == null ? 0 : 4);
             float fontSize = 2.5F;
 
             Size sz = TextRenderer.MeasureText(testText, new Font(semiboldFont.Families[0], fontSize+0.5F));
@@ -752,6 +754,13 @@ namespace VelveMex
         /// </summary>
         private void plateLayoutDataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono raises CellClick on mouse down, before the grid moves the selection; the label's
+            // new state is read once that mouse down is handled.
+            if (sender != null && Type.GetType("Mono.Runtime") != null)
+            {
+                BeginInvoke((MethodInvoker)(() => plateLayoutDataGridView_CellClick(null, e)));
+                return;
+            }
             DataGridViewCell cell = plateLayoutDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
             if (e.ColumnIndex==0 && e.RowIndex == 0) {
                 cell.Selected = false;

@@ -106,6 +106,21 @@ namespace PcrPlateAnalysis.Tests
         }
 
         [Fact]
+        public void standardTabOpensAfterTheAlleleTableWasScrolledSideways()
+        {
+            App.Run(() =>
+            {
+                ProcessingTests.process(1, "allele.xml");
+                App.Grid.CurrentCell = App.Grid.Rows[0].Cells[1];
+                App.Raise(App.Grid, "OnKeyDown", new KeyEventArgs(Keys.End));
+                Assert.Equal(34, App.Grid.CurrentCell.ColumnIndex);
+                App.Tab(0);
+                App.Raise(App.Grid, "OnPaint", new PaintEventArgs(App.Grid.CreateGraphics(), App.Grid.ClientRectangle));
+                Assert.Equal(6, App.Grid.ColumnCount);
+            });
+        }
+
+        [Fact]
         public void summaryPdfListsSamplesWithMutationResults()
         {
             string path = Path.Combine(App.BaseDir, "summary.pdf");

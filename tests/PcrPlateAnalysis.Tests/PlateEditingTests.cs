@@ -15,11 +15,15 @@ namespace PcrPlateAnalysis.Tests
             get { return App.Find<DataGridView>("plateLayoutDataGridView"); }
         }
 
-        /// <summary>A click on a label cell: the grid selects the cell, then reports the click.</summary>
+        /// <summary>A mouse click on a cell, as the grid gets it; then what it posted runs.</summary>
         private static void clickCell(int row, int column)
         {
-            plate.Rows[row].Cells[column].Selected = !plate.Rows[row].Cells[column].Selected;
-            App.Raise(plate, "OnCellClick", new DataGridViewCellEventArgs(column, row));
+            System.Drawing.Rectangle cell = plate.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            App.Raise(plate, "OnMouseDown", click);
+            App.Raise(plate, "OnMouseUp", click);
+            App.Raise(plate, "OnMouseClick", click);
+            Application.DoEvents();
         }
 
         private static void pick(string listName, string item)
@@ -55,9 +59,9 @@ namespace PcrPlateAnalysis.Tests
                 // In standard mode a control takes no dilution.
                 pick("sourcesListBox", "ОКО");
                 Assert.Equal(new List<string> { "ОКО", "" }, Program.plateLayout["B05"]);
-                clickCell(2, 0);
                 clickCell(0, 3);
                 Assert.Equal(9, plate.SelectedCells.Count);
+                Assert.False(plate.Rows[2].Cells[1].Selected);
                 App.Raise(App.Form, "OnKeyUp", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(new List<string> { "", "" }, Program.plateLayout["H03"]);
                 Assert.Equal(new List<string> { "ОКО", "" }, Program.plateLayout["B05"]);
