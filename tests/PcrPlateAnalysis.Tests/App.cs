@@ -189,12 +189,16 @@ namespace PcrPlateAnalysis.Tests
 
         /// <summary>
         /// Types a full path into the next open or save dialog and confirms it. Mono's file dialog
-        /// is a CommonDialog+DialogForm with unnamed controls, known by its MWFFileView.
+        /// is a CommonDialog+DialogForm with unnamed controls, known by its MWFFileView. It first
+        /// goes to the path's folder, as a user would: the dialog refuses any path while it shows a
+        /// folder that does not exist, such as a last folder kept in ~/.mono/mwf_config.
         /// </summary>
         public static void OnFileDialog(string path)
         {
             OnDialog(f => f.GetType().Name == "DialogForm", f =>
             {
+                Control view = f.Controls.OfType<Control>().SelectMany(all).First(c => c.GetType().Name == "MWFFileView");
+                view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
                 ComboBox name = f.Controls.OfType<Control>().SelectMany(all).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 name.Text = path;
                 f.Controls.OfType<Control>().SelectMany(all).OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
