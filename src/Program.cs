@@ -462,7 +462,7 @@ namespace VelveMex
                         else
                         {
                             if ((compiledPlates[well][1] == 0) ^ (compiledPlates[well][3] == 0))
-                                singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[well][1]) + ";-");
+                                singlePlateResult.AddRange(new string[] { string.Format("{0:0.0}", compiledPlates[well][1]), "-" });
                             else
                             {
                                 singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[well][1]) + " | " + string.Format("{0:0.0}", compiledPlates[well][3]));
@@ -733,12 +733,16 @@ namespace VelveMex
 
                 bool checkAllelComp = false;
                 bool checkAllelComp2 = false;
+                // The verdict starts from the К control result and is then narrowed by each
+                // mutation's own controls.
+                checkAllelComp = checkPCR;
+                checkAllelComp2 = checkPCR2;
                 for (byte j = 0; j < allMutations.Count(); j++)
                 {
-                    // Each mutation column starts from the К control result and is then narrowed
-                    // by its own controls.
-                    checkAllelComp = checkPCR;
-                    checkAllelComp2 = checkPCR2;
+                    // No cut-off carries over from the mutation before. Without one of its own a
+                    // mutation's cut-off stays null, and no sample's ΔCt is at or below it.
+                    delrivRox = null;
+                    allDelriv[allMutations[j]] = null;
                     if (compiledPlates.ContainsKey("ПКО;" + allMutations[j]))
                     {
                         string addNote2 = "";
@@ -969,8 +973,8 @@ namespace VelveMex
                                     singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientContr + ";" + allMutations[j]][1]));
                                     // ΔCt is the mutation FAM Ct minus the same sample's К FAM Ct.
                                     // К at 25.0 and G12D at 27.5 give 2.5, which is positive
-                                    // against a cut-off of 3.1. The allDelriv lookup throws if
-                                    // that mutation's ПКО gave no cut-off.
+                                    // against a cut-off of 3.1, and negative when that
+                                    // mutation's ПКО gave no cut-off.
                                     delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][1] - (float)compiledPlates[patientContr + ";К"][1];
                                     // A zero mutation Ct means no amplification and is negative
                                     // whatever the difference.
@@ -1339,7 +1343,8 @@ namespace VelveMex
             {
                 // Three sections in order: result rows until "End of results", form fields until
                 // "End of form", then sample lines. The marker tests run after each line is
-                // handled, so "End of results" is never stored as a field.
+                // handled, so "End of results" is never stored as a field; "End of form" is
+                // skipped by name.
                 bool isResults = true;
                 bool isConclusion = false;
                 conclusionSave.Clear();
@@ -1356,7 +1361,7 @@ namespace VelveMex
                             var patientValues = line.Substring(line.IndexOf("^") + 1).Split('|');
                             patients.Add(patientKey, new List<string>(patientValues));
                         }
-                        else conclusionSave.Add(line);                          
+                        else if (line != "End of form") conclusionSave.Add(line);                          
                     }
                     if (line == "End of results")
                     {

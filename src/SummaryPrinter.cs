@@ -61,6 +61,16 @@ namespace VelveMex
 
             foreach(List<string> list in resultsList)
             {
+                // A row that would pass the bottom margin, as wide as the top one, goes on to a new
+                // page, from its top margin.
+                if (drawnTop + ((row + 1) * cellHeight) > (double)page.Height - 30)
+                {
+                    page = document.AddPage();
+                    page.Orientation = PdfSharp.PageOrientation.Landscape;
+                    gfx = XGraphics.FromPdfPage(page);
+                    drawnTop = 30;
+                    row = 0;
+                }
 
                 // Each inner list fills one row left to right. Its first item goes in the sample
                 // column.

@@ -139,6 +139,29 @@ namespace PcrPlateAnalysis.Tests
             Assert.True(sample1.IndexOf("Положительный") > sample1.LastIndexOf("Отрицательный", sample1.IndexOf("Положительный")));
             Assert.DoesNotContain(lines, l => l.Contains("ПКО"));
             Assert.Contains(lines, l => l.Contains("Образец 3") && l.Contains("Не найден"));
+
+            // Results added ten times give 33 sample rows, more than one page holds.
+            string results = Path.Combine(App.BaseDir, "SavedResultsAllele", "summary.rsa");
+            File.Delete(results);
+            File.Delete(path);
+            App.Run(() =>
+            {
+                ProcessingTests.process(1, "allele.xml");
+                App.OnFileDialog(results);
+                App.Click("saveResultsButton");
+                for (int i = 0; i < 10; i++)
+                {
+                    App.OnFileDialog(results);
+                    App.Click("addResultsButton");
+                }
+                App.OnFileDialog(path);
+                App.OnMessage(new System.Collections.Generic.List<string>());
+                App.Click("printResultsButton");
+                App.Tab(0);
+            });
+            string text = App.PdfText(path, "-layout");
+            Assert.Equal(3, text.Split('\f').Length);
+            Assert.Equal(33, System.Text.RegularExpressions.Regex.Matches(text, "Образец \\d").Count);
         }
     }
 }

@@ -43,6 +43,13 @@ namespace PcrPlateAnalysis.Tests
                 Assert.Equal("Нет ДНК человека пригодной для анализа", rows["Образец 4;1/5"][5]);
                 Assert.Equal("Есть ингибиторы ПЦР", rows["Образец 5;1/5"][5]);
                 Assert.Equal("Не указано разведение", rows["Образец 6;Не указано разведение"][1]);
+                // A dilution with one replicate without signal competes with the other dilutions by
+                // its single reading.
+                Program.plateWells["D01"].fam = 22f;
+                Program.plateWells["D02"].fam = 0;
+                Program.processPlates();
+                Assert.Equal(new[] { "22.0", "-", "3.0", "Концентрация ДНК оптимальна" }, App.Rows(2)["Образец 1;1/10"].Skip(2).Take(4));
+                Assert.Equal("Концентрация ДНК достаточна", App.Rows(2)["Образец 1;1/5"][5]);
             });
         }
 
@@ -109,6 +116,15 @@ namespace PcrPlateAnalysis.Tests
                 Program.processPlates();
                 Assert.Equal("Данные не пригодны!", verdict());
                 Assert.Equal("Не прошел", App.Rows()["ПКО"][32]);
+                // A failed control of any mutation, not only the last, makes the data unusable.
+                Program.QCfamAC["G13D"] = 22;
+                Program.QCfamAC["G12C"] = 20.9f;
+                Program.processPlates();
+                Assert.Equal("Данные не пригодны!", verdict());
+                // A mutation ПКО without signal gives no cut-off, and no sample is positive for it.
+                Program.plateWells["A03"].fam = 0;
+                Program.processPlates();
+                Assert.Equal(new[] { "23.0", "3.0", "Отрицательный" }, App.Rows()["Образец 3"].Skip(6).Take(3));
 
                 process(1, "allele_replicates.xml");
                 var rows = App.Rows();
@@ -121,6 +137,10 @@ namespace PcrPlateAnalysis.Tests
                 Assert.Equal("Отрицательный", rows["Образец 8"][24]);
                 Assert.Equal("Проверьте верно ли указан тип ПЦР (К) для этого образца", rows["Образец 9"][5]);
                 Assert.Equal("Нет результата", rows["Образец 9"][8]);
+                // G12S's ПКО without signal takes no cut-off from G12C before it.
+                Program.plateWells["A07"].fam = Program.plateWells["A08"].fam = 0;
+                Program.processPlates();
+                Assert.Equal(new[] { "2.8 | 3.4", "Отрицательный" }, App.Rows()["Образец 8"].Skip(11).Take(2));
                 App.Tab(0);
             });
         }
