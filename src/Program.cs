@@ -731,12 +731,10 @@ namespace VelveMex
                 float? delrivRox = null;
                 float? delrivFam = null;
 
-                bool checkAllelComp = false;
-                bool checkAllelComp2 = false;
                 // The verdict starts from the К control result and is then narrowed by each
                 // mutation's own controls.
-                checkAllelComp = checkPCR;
-                checkAllelComp2 = checkPCR2;
+                bool checkAllelComp = checkPCR;
+                bool checkAllelComp2 = checkPCR2;
                 for (byte j = 0; j < allMutations.Count(); j++)
                 {
                     // No cut-off carries over from the mutation before. Without one of its own a
