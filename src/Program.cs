@@ -69,23 +69,19 @@ namespace VelveMex
             // call Add and Contains on them directly.
             if (Properties.Settings.Default.SavedSolutions == null)
             {
-                StringCollection savedSols = new StringCollection();
-                Properties.Settings.Default.SavedSolutions = savedSols;
+                Properties.Settings.Default.SavedSolutions = new StringCollection();
                 Properties.Settings.Default.Save();
             }
             if (Properties.Settings.Default.PatientsData == null)
             {
-                StringCollection patientData = new StringCollection();
-                Properties.Settings.Default.PatientsData = patientData;
+                Properties.Settings.Default.PatientsData = new StringCollection();
                 Properties.Settings.Default.Save();
             }
             if (Properties.Settings.Default.PatientsIDs == null)
             {
-                StringCollection patientIDs = new StringCollection();
-                Properties.Settings.Default.PatientsIDs = patientIDs;
+                Properties.Settings.Default.PatientsIDs = new StringCollection();
                 Properties.Settings.Default.Save();
             }
-            StringCollection resultsTable = Properties.Settings.Default.resultsTableSettingsKRAS;
             StringCollection resultsTableKRAS = new StringCollection();
             resultsTableKRAS.Add("true");
             resultsTableKRAS.Add("false");
@@ -126,9 +122,9 @@ namespace VelveMex
             Properties.Settings.Default.resultsTableSettingsKRAS = resultsTableKRAS;
             Properties.Settings.Default.Save();
             mainForm = new Form1();
-            string[] abc = { "A", "B", "C", "D", "E", "F", "G", "H" };
+            string[] rowLetters = { "A", "B", "C", "D", "E", "F", "G", "H" };
             Dictionary<String, List<string>> layout = new Dictionary<string, List<string>>();
-            foreach (string c in abc)
+            foreach (string c in rowLetters)
             {
                 for (int i = 1; i < 13; i++)
                 {
@@ -403,7 +399,6 @@ namespace VelveMex
                     // be at least currentK + 6: with ПКО at 19.0, 24.5 fails and 25.0 passes.
                     if (compiledPlates["ОКО"][5] == 0)
                     {
-                        checkCPO2 = checkCPO2;
                         examResult += "прошел по FAM;";
                     }
                     else if (currentK != 0)
@@ -415,7 +410,6 @@ namespace VelveMex
                         }
                         else
                         {
-                            checkCPO2 = checkCPO2;
                             examResult += "прошел по FAM;";
                         }
                     } else
@@ -553,7 +547,7 @@ namespace VelveMex
                 // тип ПЦР аллельно-специфичный
                 bool checkPCR = false;
                 bool checkPCR2 = false;
-                string controlType = "";
+                string okoResult = "";
 
                 compiledPlates.Clear(); // очищаем таблицу
 
@@ -596,20 +590,19 @@ namespace VelveMex
                         }
                     }
                 }
-                // This order sets the column order of the control rows and of each sample row. The
-                // loops below index 0 to 6 directly and must stay in step with this array.
+                // This order sets the column order of the control rows and of each sample row.
                 string[] allMutations = { "G12C", "G12S", "G12R", "G12V", "G12D", "G12A", "G13D" };
                 currentK = 0;
                 examResult = "ПКО;";
-                float CPOCurrentMean = 0;
-                float okoCurrentMean = 0;
+                float firstReplicateReference = 0;
+                float secondReplicateReference = 0;
 
                 if (compiledPlates.ContainsKey("ПКО;" + "К"))
                 {
 
                     // Reference for the first replicate is the first FAM reading of ПКО;К, not the
                     // mean.
-                    CPOCurrentMean = (float)compiledPlates["ПКО;" + "К"][1];
+                    firstReplicateReference = (float)compiledPlates["ПКО;" + "К"][1];
 
                     examResult += (string.Format("{0:0.0}", compiledPlates["ПКО;" + "К"][1]));
 
@@ -627,12 +620,12 @@ namespace VelveMex
                             // Reference for the second replicate is the second FAM reading of
                             // ПКО;К, so each mutation's difference compares like replicate with
                             // like.
-                            okoCurrentMean = (float)compiledPlates["ПКО;" + "К"][3];
+                            secondReplicateReference = (float)compiledPlates["ПКО;" + "К"][3];
                         }
                         else
                         {
                             examResult += " | " + string.Format("{0:0.0}", compiledPlates["ПКО;" + "К"][3]) + ";" + string.Format("{0:0.0}", compiledPlates["ПКО;" + "К"][5]) + ";-;";
-                            okoCurrentMean = (float)compiledPlates["ПКО;" + "К"][3];
+                            secondReplicateReference = (float)compiledPlates["ПКО;" + "К"][3];
                         }
 
                     }
@@ -655,43 +648,42 @@ namespace VelveMex
                     compiledPlates.Remove("ПКО;" + "К");
                 }
                 else examResult += "-;-;-;Не найден;";
-                controlType = "ОКО;";
+                okoResult = "ОКО;";
                 // Notes start with ";" so the first one lands in its own column; later ones are
                 // joined with ", ".
                 string addNote = ";";
                 if (compiledPlates.ContainsKey("ОКО;" + "К"))
                 {
-                    controlType += string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][1]);
+                    okoResult += string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][1]);
                     if (compiledPlates["ОКО;" + "К"][3] == null)
                     {
-                        controlType += ";-;-;";
+                        okoResult += ";-;-;";
                         compiledPlates["ОКО;" + "К"][5] = compiledPlates["ОКО;" + "К"][1];
                         compiledPlates["ОКО;" + "К"][4] = compiledPlates["ОКО;" + "К"][0];
                     }
                     else
                     {
                         if ((compiledPlates["ОКО;" + "К"][1] == 0) ^ (compiledPlates["ОКО;" + "К"][3] == 0))
-                            controlType += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][3]) + ";-;-;";
+                            okoResult += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][3]) + ";-;-;";
                         else
-                            controlType += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][3]) + ";" + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][5]) + ";-;";
+                            okoResult += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][3]) + ";" + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][5]) + ";-;";
                     }
                     if (compiledPlates["ОКО;" + "К"][4] > QCroxK)
                     {
-                        controlType += "Не прошел по ROX (CtROX=" + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][4]) + "), ";
+                        okoResult += "Не прошел по ROX (CtROX=" + string.Format("{0:0.0}", compiledPlates["ОКО;" + "К"][4]) + "), ";
                         addNote += ";возможно наличие ингибиторов или ошибки постановки ПЦР";
                     }
 
                     else
                     {
                         checkPCR2 = true;
-                        controlType += "Прошел по ROX, ";
+                        okoResult += "Прошел по ROX, ";
                     }
 
                     if (compiledPlates["ОКО;" + "К"][5] == 0)
                     {
-                        checkPCR2 = checkPCR2;
                         compiledPlates.Remove("ОКО;" + "К");
-                        controlType += "прошел по FAM" + addNote;
+                        okoResult += "прошел по FAM" + addNote;
                     }
                     else if (currentK != 0)
                     {
@@ -701,13 +693,12 @@ namespace VelveMex
                         {
                             if (addNote == ";") addNote += "возможна контаминация";
                             else addNote += ", возможна контаминация";
-                            controlType += "не прошел по FAM" + addNote;
+                            okoResult += "не прошел по FAM" + addNote;
                             checkPCR2 = false;
                         }
                         else
                         {
-                            checkPCR2 = checkPCR2;
-                            controlType += "прошел по FAM" + addNote;
+                            okoResult += "прошел по FAM" + addNote;
                         }
                     }
                     else
@@ -715,21 +706,21 @@ namespace VelveMex
                         checkPCR2 = false;
                         if (addNote == ";") addNote += "Ct ПКО не определено";
                         else addNote += ", Ct ПКО не определено";
-                        controlType += "не проверен по FAM" + addNote;
+                        okoResult += "не проверен по FAM" + addNote;
                     }
                     compiledPlates.Remove("ОКО;" + "К");
                 } else
                 {
-                    controlType += "-;-;-;Не найден;";
+                    okoResult += "-;-;-;Не найден;";
                     checkPCR2 = false;
                 }
                 // Holds one cut-off ΔCt per mutation, taken from the positive control as mutation
                 // ПКО Ct minus ПКО;К Ct. A sample is called positive for that mutation when its
                 // own ΔCt is at or below this value.
-                Dictionary<string, float?> allDelriv = new Dictionary<string, float?>(); // производные
+                Dictionary<string, float?> cutOffs = new Dictionary<string, float?>(); // производные
 
-                float? delrivRox = null;
-                float? delrivFam = null;
+                float? firstDelta = null;
+                float? secondDelta = null;
 
                 // The verdict starts from the К control result and is then narrowed by each
                 // mutation's own controls.
@@ -739,8 +730,8 @@ namespace VelveMex
                 {
                     // No cut-off carries over from the mutation before. Without one of its own a
                     // mutation's cut-off stays null, and no sample's ΔCt is at or below it.
-                    delrivRox = null;
-                    allDelriv[allMutations[j]] = null;
+                    firstDelta = null;
+                    cutOffs[allMutations[j]] = null;
                     if (compiledPlates.ContainsKey("ПКО;" + allMutations[j]))
                     {
                         string addNote2 = "";
@@ -751,45 +742,45 @@ namespace VelveMex
                             compiledPlates["ПКО;" + allMutations[j]][5] = compiledPlates["ПКО;" + allMutations[j]][1];
                             compiledPlates["ПКО;" + allMutations[j]][4] = compiledPlates["ПКО;" + allMutations[j]][0];
                             examResult += ";";
-                            if ((compiledPlates["ПКО;" + allMutations[j]][1] != 0) && (CPOCurrentMean != 0))
+                            if ((compiledPlates["ПКО;" + allMutations[j]][1] != 0) && (firstReplicateReference != 0))
                             {
                                 // Example: ПКО;К first FAM 18.0 and ПКО;G12C first FAM 21.0 give a
                                 // cut-off of 3.0.
-                                allDelriv[allMutations[j]] = (float)compiledPlates["ПКО;" + allMutations[j]][1] - CPOCurrentMean;
-                                examResult += string.Format("{0:0.0}", allDelriv[allMutations[j]]);
+                                cutOffs[allMutations[j]] = compiledPlates["ПКО;" + allMutations[j]][1] - firstReplicateReference;
+                                examResult += string.Format("{0:0.0}", cutOffs[allMutations[j]]);
                             }
                             else examResult += "-";
                         }
                         else
                         {
                             examResult += " | " + string.Format("{0:0.0}", compiledPlates["ПКО;" + allMutations[j]][3]) + ";";
-                            if ((CPOCurrentMean != 0) && (compiledPlates["ПКО;" + allMutations[j]][1] != 0))
+                            if ((firstReplicateReference != 0) && (compiledPlates["ПКО;" + allMutations[j]][1] != 0))
                             {
-                                delrivRox = (float)compiledPlates["ПКО;" + allMutations[j]][1] - CPOCurrentMean;
-                                examResult += string.Format("{0:0.0}", delrivRox);
+                                firstDelta = compiledPlates["ПКО;" + allMutations[j]][1] - firstReplicateReference;
+                                examResult += string.Format("{0:0.0}", firstDelta);
                             }
                             else addNote2 = "-";
-                            if ((okoCurrentMean != 0) && (compiledPlates["ПКО;" + allMutations[j]][3] != 0))
+                            if ((secondReplicateReference != 0) && (compiledPlates["ПКО;" + allMutations[j]][3] != 0))
                             {
-                                delrivFam = (float)compiledPlates["ПКО;" + allMutations[j]][3] - okoCurrentMean;
+                                secondDelta = compiledPlates["ПКО;" + allMutations[j]][3] - secondReplicateReference;
                                 if (addNote2 == "")
                                 {
-                                    examResult += " | " + string.Format("{0:0.0}", delrivFam);
+                                    examResult += " | " + string.Format("{0:0.0}", secondDelta);
                                     // With both replicates, the cut-off is the mean of the two
                                     // differences: 21.0 − 18.0 = 3.0 and 21.6 − 18.4 = 3.2 give
                                     // 3.1.
-                                    allDelriv[allMutations[j]] = (float)((delrivRox + delrivFam) / 2);
+                                    cutOffs[allMutations[j]] = (firstDelta + secondDelta) / 2;
                                 }
                                 else
                                 {
-                                    examResult += string.Format("{0:0.0}", delrivFam);
-                                    allDelriv[allMutations[j]] = (float)delrivFam;
+                                    examResult += string.Format("{0:0.0}", secondDelta);
+                                    cutOffs[allMutations[j]] = secondDelta;
                                 }
                             }
                             else
                             {
                                 examResult += addNote2;
-                                if (delrivRox != null) allDelriv[allMutations[j]] = (float)delrivRox;
+                                if (firstDelta != null) cutOffs[allMutations[j]] = firstDelta;
                             }
                         }
                         examResult += ";";
@@ -808,7 +799,6 @@ namespace VelveMex
                         }
                         else
                         {
-                            checkAllelComp = checkAllelComp;
                             examResult += "Прошел;";
                         }
                         compiledPlates.Remove("ПКО;" + allMutations[j]);
@@ -822,66 +812,63 @@ namespace VelveMex
                     // into the next.
                     if (compiledPlates.ContainsKey("ОКО;" + allMutations[j]))
                     {
-                        controlType += ";" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][1]);
+                        okoResult += ";" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][1]);
                         if (compiledPlates["ОКО;" + allMutations[j]][3] == null)
                         {
                             compiledPlates["ОКО;" + allMutations[j]][5] = compiledPlates["ОКО;" + allMutations[j]][1];
                             compiledPlates["ОКО;" + allMutations[j]][4] = compiledPlates["ОКО;" + allMutations[j]][0];
-                            controlType += ";-;"; 
+                            okoResult += ";-;"; 
                         }
                         else
                         {
                             if ((compiledPlates["ОКО;" + allMutations[j]][1] == 0) ^ (compiledPlates["ОКО;" + allMutations[j]][3] == 0))
-                                controlType += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][3]) + ";-;";
+                                okoResult += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][3]) + ";-;";
                             else
-                                controlType += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][3]) + ";" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][5]) + ";";
+                                okoResult += " | " + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][3]) + ";" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][5]) + ";";
                         }
                         if (compiledPlates["ОКО;" + allMutations[j]][4] > QCroxK)
                         {
-                            controlType += "Не прошел по ROX (CtROX=" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][4]) + "), ";
+                            okoResult += "Не прошел по ROX (CtROX=" + string.Format("{0:0.0}", compiledPlates["ОКО;" + allMutations[j]][4]) + "), ";
                             addNote = ";возможно наличие ингибиторов или ошибки постановки ПЦР";
                             checkAllelComp2 = false;
                         }
                         else
                         {
-                            checkAllelComp2 = checkAllelComp2;
-                            controlType += "Прошел по ROX, ";
+                            okoResult += "Прошел по ROX, ";
                         }
                         if (compiledPlates["ОКО;" + allMutations[j]][5] == 0)
                         {
-                            checkAllelComp2 = checkAllelComp2;
-                            controlType += "прошел по FAM" + addNote;
+                            okoResult += "прошел по FAM" + addNote;
                         }
 
                         else if (currentK != 0)
                         {
                             if (compiledPlates["ОКО;" + allMutations[j]][5] <= currentK + 6)
                             {
-                                controlType += "не прошел по FAM";
+                                okoResult += "не прошел по FAM";
                                 if (addNote == ";")
                                 {
-                                    controlType += addNote + "возможна контаминация";
-                                } else controlType += addNote + ", возможна контаминация";
+                                    okoResult += addNote + "возможна контаминация";
+                                } else okoResult += addNote + ", возможна контаминация";
                                 checkAllelComp2 = false;
                             }
                             else
                             {
-                                checkAllelComp2 = checkAllelComp2;
-                                controlType += "прошел по FAM" + addNote;
+                                okoResult += "прошел по FAM" + addNote;
                             }
                         }
-                        else controlType += "не проверен по FAM" + addNote + "Ct ПКО не определено)";
+                        else okoResult += "не проверен по FAM" + addNote + "Ct ПКО не определено)";
 
                         compiledPlates.Remove("ОКО;" + allMutations[j]);
                     }
                     else
                     {
-                        controlType += ";-;-;Не найден;";
+                        okoResult += ";-;-;Не найден;";
                         checkAllelComp2 = false;
                     }
                 }
                 if (examResult != "") results.Add(examResult);
-                if (controlType != "") results.Add(controlType);
+                if (okoResult != "") results.Add(okoResult);
                 if (checkAllelComp && checkAllelComp2) result += "Данные пригодны.";
                 else
                 {
@@ -953,63 +940,63 @@ namespace VelveMex
                     }
                 }
                 // добавляем результат по мутациям к образцу(ам)
-                foreach (string patientContr in dataForPatientsConcl.Keys)
+                foreach (string patientName in dataForPatientsConcl.Keys)
                 {
                     singlePlateResult.Clear();
-                    for (byte j = 0; j <= 6; j++)
+                    for (byte j = 0; j < allMutations.Count(); j++)
                     {
-                        delrivRox = null;
-                        delrivFam = null;
+                        firstDelta = null;
+                        secondDelta = null;
                         // Each mutation reaction adds its Ct, ΔCt and verdict columns. A missing
                         // reaction adds a "not found" group, so column positions stay fixed.
-                        if (compiledPlates.ContainsKey(patientContr + ";" + allMutations[j]))
+                        if (compiledPlates.ContainsKey(patientName + ";" + allMutations[j]))
                         {
-                            if (checkControls[patientContr])
+                            if (checkControls[patientName])
                             {
-                                if (compiledPlates[patientContr + ";" + allMutations[j]][3] == null)
+                                if (compiledPlates[patientName + ";" + allMutations[j]][3] == null)
                                 {
-                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientContr + ";" + allMutations[j]][1]));
+                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientName + ";" + allMutations[j]][1]));
                                     // ΔCt is the mutation FAM Ct minus the same sample's К FAM Ct.
                                     // К at 25.0 and G12D at 27.5 give 2.5, which is positive
                                     // against a cut-off of 3.1, and negative when that
                                     // mutation's ПКО gave no cut-off.
-                                    delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][1] - (float)compiledPlates[patientContr + ";К"][1];
+                                    firstDelta = compiledPlates[patientName + ";" + allMutations[j]][1] - compiledPlates[patientName + ";К"][1];
                                     // A zero mutation Ct means no amplification and is negative
                                     // whatever the difference.
-                                    if ((compiledPlates[patientContr + ";" + allMutations[j]][1] != 0) && (delrivRox <= allDelriv[allMutations[j]]))
+                                    if ((compiledPlates[patientName + ";" + allMutations[j]][1] != 0) && (firstDelta <= cutOffs[allMutations[j]]))
                                     {
-                                        singlePlateResult.Add(string.Format("{0:0.0}", delrivRox));
+                                        singlePlateResult.Add(string.Format("{0:0.0}", firstDelta));
                                         singlePlateResult.Add("Положительный;");
                                     }
                                     else
                                     {
-                                        if (compiledPlates[patientContr + ";" + allMutations[j]][1] == 0)
+                                        if (compiledPlates[patientName + ";" + allMutations[j]][1] == 0)
                                         {
                                             singlePlateResult.Add("-");
                                             singlePlateResult.Add("Отрицательный; не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения");
                                         }
                                         else
                                         {
-                                            singlePlateResult.Add(string.Format("{0:0.0}", delrivRox));
+                                            singlePlateResult.Add(string.Format("{0:0.0}", firstDelta));
                                             singlePlateResult.Add("Отрицательный;не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения");
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientContr + ";" + allMutations[j]][1])
-                                        + " | " + string.Format("{0:0.0}", compiledPlates[patientContr + ";" + allMutations[j]][3]));
-                                    if ((compiledPlates[patientContr + ";" + allMutations[j]][1] != 0) && (compiledPlates[patientContr + ";" + allMutations[j]][3] != 0))
+                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientName + ";" + allMutations[j]][1])
+                                        + " | " + string.Format("{0:0.0}", compiledPlates[patientName + ";" + allMutations[j]][3]));
+                                    if ((compiledPlates[patientName + ";" + allMutations[j]][1] != 0) && (compiledPlates[patientName + ";" + allMutations[j]][3] != 0))
                                     {
                                         // With a single К reading, only the first replicate's
                                         // difference can be formed.
-                                        if (compiledPlates[patientContr + ";" + "К"][3] == null)
+                                        if (compiledPlates[patientName + ";" + "К"][3] == null)
                                         {
-                                            if ((float)compiledPlates[patientContr + ";" + "К"][1] != 0)
+                                            if (compiledPlates[patientName + ";" + "К"][1] != 0)
                                             {
-                                                delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][1] - (float)compiledPlates[patientContr + ";" + "К"][1];
-                                                singlePlateResult.Add(string.Format("{0:0.0}", delrivRox));
-                                                if (delrivRox <= allDelriv[allMutations[j]])
+                                                firstDelta = compiledPlates[patientName + ";" + allMutations[j]][1] - compiledPlates[patientName + ";" + "К"][1];
+                                                singlePlateResult.Add(string.Format("{0:0.0}", firstDelta));
+                                                if (firstDelta <= cutOffs[allMutations[j]])
                                                     singlePlateResult.Add("Положительный;");
                                                 else singlePlateResult.Add("Отрицательный;не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения");
                                             }
@@ -1024,32 +1011,32 @@ namespace VelveMex
                                             // Each replicate is compared with the К reading at the
                                             // same position; a zero К reading leaves that
                                             // difference null.
-                                            if ((float)compiledPlates[patientContr + ";" + "К"][1] != 0) delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][1] - (float)compiledPlates[patientContr + ";" + "К"][1];
-                                            if ((float)compiledPlates[patientContr + ";" + "К"][3] != 0) delrivFam = (float)compiledPlates[patientContr + ";" + allMutations[j]][3] - (float)compiledPlates[patientContr + ";" + "К"][3];
-                                            if (delrivRox != null && delrivFam != null)
+                                            if (compiledPlates[patientName + ";" + "К"][1] != 0) firstDelta = compiledPlates[patientName + ";" + allMutations[j]][1] - compiledPlates[patientName + ";" + "К"][1];
+                                            if (compiledPlates[patientName + ";" + "К"][3] != 0) secondDelta = compiledPlates[patientName + ";" + allMutations[j]][3] - compiledPlates[patientName + ";" + "К"][3];
+                                            if (firstDelta != null && secondDelta != null)
                                             {
-                                                singlePlateResult.Add(string.Format("{0:0.0}", delrivRox) + " | " + string.Format("{0:0.0}", delrivFam));
+                                                singlePlateResult.Add(string.Format("{0:0.0}", firstDelta) + " | " + string.Format("{0:0.0}", secondDelta));
                                                 // Both replicates at or below the cut-off give
                                                 // positive, exactly one gives doubtful, and none
                                                 // gives negative. With a cut-off of 3.1: 2.8 and 2.9
                                                 // are positive, 2.8 and 3.4 doubtful, 3.3 and 3.4
                                                 // negative.
-                                                if (delrivRox <= allDelriv[allMutations[j]] && delrivFam <= allDelriv[allMutations[j]])
+                                                if (firstDelta <= cutOffs[allMutations[j]] && secondDelta <= cutOffs[allMutations[j]])
                                                     singlePlateResult.Add("Положительный;");
-                                                else if (delrivRox <= allDelriv[allMutations[j]] ^ delrivFam <= allDelriv[allMutations[j]]) singlePlateResult.Add("Сомнительный;");
+                                                else if (firstDelta <= cutOffs[allMutations[j]] ^ secondDelta <= cutOffs[allMutations[j]]) singlePlateResult.Add("Сомнительный;");
                                                 else singlePlateResult.Add("Отрицательный;не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения");
                                             }
-                                            else if (delrivRox != null && delrivFam == null)
+                                            else if (firstDelta != null && secondDelta == null)
                                             {
-                                                singlePlateResult.Add(string.Format("{0:0.0}", delrivRox));
-                                                if (delrivRox <= allDelriv[allMutations[j]])
+                                                singlePlateResult.Add(string.Format("{0:0.0}", firstDelta));
+                                                if (firstDelta <= cutOffs[allMutations[j]])
                                                     singlePlateResult.Add("Положительный;");
                                                 else singlePlateResult.Add("Отрицательный;не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения");
                                             }
-                                            else if (delrivRox == null && delrivFam != null)
+                                            else if (firstDelta == null && secondDelta != null)
                                             {
-                                                singlePlateResult.Add(string.Format("{0:0.0}", delrivFam));
-                                                if (delrivFam <= allDelriv[allMutations[j]])
+                                                singlePlateResult.Add(string.Format("{0:0.0}", secondDelta));
+                                                if (secondDelta <= cutOffs[allMutations[j]])
                                                     singlePlateResult.Add("Положительный;");
                                                 else singlePlateResult.Add("Отрицательный;не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения");
                                             }
@@ -1060,7 +1047,7 @@ namespace VelveMex
                                             }
                                         }
                                     }
-                                    else if ((compiledPlates[patientContr + ";" + allMutations[j]][1] == 0) ^ (compiledPlates[patientContr + ";" + allMutations[j]][3] == 0))
+                                    else if ((compiledPlates[patientName + ";" + allMutations[j]][1] == 0) ^ (compiledPlates[patientName + ";" + allMutations[j]][3] == 0))
                                     {
                                         // When exactly one mutation replicate amplified, its Ct is
                                         // compared with the К reading of the same replicate,
@@ -1068,30 +1055,30 @@ namespace VelveMex
                                         // here is doubtful. If no usable К reading exists, the
                                         // difference stays null, prints as empty, and the row is
                                         // negative, since null never compares as at or below.
-                                        if ((compiledPlates[patientContr + ";" + allMutations[j]][1] != 0))
+                                        if ((compiledPlates[patientName + ";" + allMutations[j]][1] != 0))
                                         {
-                                            if ((float)compiledPlates[patientContr + ";" + "К"][1] != 0)
+                                            if (compiledPlates[patientName + ";" + "К"][1] != 0)
                                             {
-                                                delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][1] - (float)compiledPlates[patientContr + ";" + "К"][1];
+                                                firstDelta = compiledPlates[patientName + ";" + allMutations[j]][1] - compiledPlates[patientName + ";" + "К"][1];
                                             }
-                                            else if ((compiledPlates[patientContr + ";" + "К"][3] != null) && (float)compiledPlates[patientContr + ";" + "К"][3] != 0)
+                                            else if ((compiledPlates[patientName + ";" + "К"][3] != null) && compiledPlates[patientName + ";" + "К"][3] != 0)
                                             {
-                                                delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][1] - (float)compiledPlates[patientContr + ";" + "К"][3];
+                                                firstDelta = compiledPlates[patientName + ";" + allMutations[j]][1] - compiledPlates[patientName + ";" + "К"][3];
                                             }
                                         }
                                         else
                                         {
-                                            if ((compiledPlates[patientContr + ";" + "К"][3] != null) && (float)compiledPlates[patientContr + ";" + "К"][3] != 0)
+                                            if ((compiledPlates[patientName + ";" + "К"][3] != null) && compiledPlates[patientName + ";" + "К"][3] != 0)
                                             {
-                                                delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][3] - (float)compiledPlates[patientContr + ";" + "К"][3];
+                                                firstDelta = compiledPlates[patientName + ";" + allMutations[j]][3] - compiledPlates[patientName + ";" + "К"][3];
                                             }
-                                            else if ((float)compiledPlates[patientContr + ";" + "К"][1] != 0)
+                                            else if (compiledPlates[patientName + ";" + "К"][1] != 0)
                                             {
-                                                delrivRox = (float)compiledPlates[patientContr + ";" + allMutations[j]][3] - (float)compiledPlates[patientContr + ";" + "К"][1];
+                                                firstDelta = compiledPlates[patientName + ";" + allMutations[j]][3] - compiledPlates[patientName + ";" + "К"][1];
                                             }
                                         }
-                                        singlePlateResult.Add(string.Format("{0:0.0}", delrivRox));
-                                        if (delrivRox <= allDelriv[allMutations[j]])
+                                        singlePlateResult.Add(string.Format("{0:0.0}", firstDelta));
+                                        if (firstDelta <= cutOffs[allMutations[j]])
                                             singlePlateResult.Add("Сомнительный;");
                                         else singlePlateResult.Add("Отрицательный;не содержит мутацию или концентрация мутантного аллеля менее предела обнаружения");
                                     }
@@ -1105,11 +1092,11 @@ namespace VelveMex
                             }
                             else
                             {
-                                if (compiledPlates[patientContr + ";" + allMutations[j]][3] != null)
-                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientContr + ";" + allMutations[j]][1])
-                                    + " | " + string.Format("{0:0.0}", compiledPlates[patientContr + ";" + allMutations[j]][3]));
+                                if (compiledPlates[patientName + ";" + allMutations[j]][3] != null)
+                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientName + ";" + allMutations[j]][1])
+                                    + " | " + string.Format("{0:0.0}", compiledPlates[patientName + ";" + allMutations[j]][3]));
                                 else
-                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientContr + ";" + allMutations[j]][1]));
+                                    singlePlateResult.Add(string.Format("{0:0.0}", compiledPlates[patientName + ";" + allMutations[j]][1]));
 
                                 // Carries the remaining three columns in one string so the row
                                 // keeps its width.
@@ -1118,14 +1105,14 @@ namespace VelveMex
 
                             // Each handled mutation entry is removed, so what remains afterwards
                             // belongs to samples without a К reaction.
-                            compiledPlates.Remove(patientContr + ";" + allMutations[j]);
+                            compiledPlates.Remove(patientName + ";" + allMutations[j]);
                         }
                         else singlePlateResult.Add("-;-;Не найден;Проверьте верно ли указан ли тип ПЦР для этого образца");
                     }
-                    results.Add(patientContr + ";" + dataForPatientsConcl[patientContr] + string.Join(";", singlePlateResult));
+                    results.Add(patientName + ";" + dataForPatientsConcl[patientName] + string.Join(";", singlePlateResult));
                     // Removed only after all seven mutations, since every difference above reads
                     // this sample's К entry.
-                    compiledPlates.Remove(patientContr + ";К");
+                    compiledPlates.Remove(patientName + ";К");
                 }
                 // добавляем результат мутаций к образцам без контроля
                 string resultadd = "";
@@ -1141,7 +1128,7 @@ namespace VelveMex
                 {
                     // The К columns get placeholders and a note that the К type may be missing.
                     resultadd = nameSample + ";-;-;-;Не найден;Проверьте верно ли указан тип ПЦР (К) для этого образца";
-                    for (byte j = 0; j <= 6; j++)
+                    for (byte j = 0; j < allMutations.Count(); j++)
                     {
                         // Each mutation group starts its own column after the previous one.
                         resultadd += ";";
