@@ -994,7 +994,7 @@ namespace VelveMex
             this.resultsDataGridView.Size = new System.Drawing.Size(895, 150);
             this.resultsDataGridView.TabIndex = 14;
             this.resultsDataGridView.Sorted += new System.EventHandler(this.resultsDataGridView_Sorted);
-            this.resultsDataGridView.Paint += new System.Windows.Forms.PaintEventHandler(this.resultsDVG_Paint);
+            this.resultsDataGridView.Paint += new System.Windows.Forms.PaintEventHandler(this.resultsDGV_Paint);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -477,10 +477,10 @@ namespace VelveMex
             bool isSolution = false;
             if (solution.Contains('/')) 
             {
-                string[] tempVals = solution.Split('/');
-                if (tempVals.Count() == 2)
+                string[] parts = solution.Split('/');
+                if (parts.Count() == 2)
                 {
-                    if (Int32.TryParse(tempVals[0], out num) && Int32.TryParse(tempVals[1], out denom))
+                    if (Int32.TryParse(parts[0], out num) && Int32.TryParse(parts[1], out denom))
                     {
                         if (denom != 0)
                         {
@@ -492,10 +492,10 @@ namespace VelveMex
             }
             else if (solution.Contains(':')) 
             {
-                string[] tempVals = solution.Split(':');
-                if (tempVals.Count() == 2)
+                string[] parts = solution.Split(':');
+                if (parts.Count() == 2)
                 {
-                    if (Int32.TryParse(tempVals[0], out num) && Int32.TryParse(tempVals[1], out denom))
+                    if (Int32.TryParse(parts[0], out num) && Int32.TryParse(parts[1], out denom))
                     {
                         if (denom != 0)
                         {
@@ -683,12 +683,12 @@ namespace VelveMex
             style.ForeColor = Color.FromArgb(33, 35, 38);
             style.SelectionForeColor = Color.FromArgb(33, 35, 38);
             style.SelectionBackColor = Color.FromArgb(255, 244, 191);
-            string[] firstArray = { "", "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" };
-            plateLayoutDataGridView.Rows.Add(firstArray);
+            string[] columnLabels = { "", "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12" };
+            plateLayoutDataGridView.Rows.Add(columnLabels);
             for (int i = 1; i < rowsNames.Count(); i++) 
             {
                 List<string> rowCellsValues = new List<string> { };
-                foreach (string wellNum in firstArray) 
+                foreach (string wellNum in columnLabels) 
                 {
                     rowCellsValues.Add(rowsNames[i]+ wellNum);
                 }
@@ -697,10 +697,10 @@ namespace VelveMex
 
             // The label row and column share a copy of the default style with a darker background;
             // the copy keeps the other colours.
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle(style);
-            style2.BackColor = Color.FromArgb(208, 225, 242);
-            plateLayoutDataGridView.Rows[0].DefaultCellStyle = style2;
-            plateLayoutDataGridView.Columns[0].DefaultCellStyle = style2;
+            DataGridViewCellStyle labelStyle = new DataGridViewCellStyle(style);
+            labelStyle.BackColor = Color.FromArgb(208, 225, 242);
+            plateLayoutDataGridView.Rows[0].DefaultCellStyle = labelStyle;
+            plateLayoutDataGridView.Columns[0].DefaultCellStyle = labelStyle;
 
             foreach (DataGridViewRow row in plateLayoutDataGridView.Rows) row.Height = plateLayoutDataGridView.Height / 9;
             setPlateDataGridViewFont();
@@ -803,14 +803,13 @@ namespace VelveMex
         {
             foreach (string key in cellsDict.Keys) 
             {
-                string emptyString = Environment.NewLine;
                 // A letter outside A–H gives -1 here, and the row lookup below then throws.
                 int rowIndex = Array.IndexOf(rowsNames, key.Substring(0, 1));
                 // "07" parses to 7, so the zero padding in the key does not affect the column
                 // index.
                 int cellIndex = Int32.Parse(key.Substring(1));
                 DataGridViewCell cell = plateLayoutDataGridView.Rows[rowIndex].Cells[cellIndex];
-                string cellValue = key + emptyString + cellsDict[key][0]+ emptyString + cellsDict[key][1];
+                string cellValue = key + Environment.NewLine + cellsDict[key][0]+ Environment.NewLine + cellsDict[key][1];
                 cell.Value = cellValue;
                 if (!sourcesListBox.Items.Contains(cellsDict[key][0]) && cellsDict[key][0]!="") sourcesListBox.Items.Add(cellsDict[key][0]);
             }
@@ -837,7 +836,7 @@ namespace VelveMex
             resultsDataGridView.CellMouseUp += resultsDGV_MouseUp;
             resultsDataGridView.CellFormatting += resultsDGV_CellFormatting;
             resultsDataGridView.CellPainting += resultsDGV_CellPainting;
-            resultsDataGridView.Scroll += DataGridView1_Scroll;
+            resultsDataGridView.Scroll += resultsDataGridView_Scroll;
 
             DataGridViewCellStyle resultsDGVStyle = resultsDataGridView.DefaultCellStyle;
             resultsDGVStyle.BackColor = Color.FromArgb(219, 238, 255);
@@ -884,8 +883,8 @@ namespace VelveMex
 
             for (int i = 0; i < resultsDataGridView.Columns.Count-1; i++)
             {
-                int size2 = TextRenderer.MeasureText(headerTexts[i], new Font(semiboldFont.Families[0], 10)).Width + 25;
-                resultsDataGridView.Columns[i].Width = size2;
+                int columnWidth = TextRenderer.MeasureText(headerTexts[i], new Font(semiboldFont.Families[0], 10)).Width + 25;
+                resultsDataGridView.Columns[i].Width = columnWidth;
                 resultsDataGridView.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
             }
             resultsDataGridView.Columns[resultsDataGridView.Columns.Count-1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -960,7 +959,7 @@ namespace VelveMex
             // designer sets. So the mode is switched to EnableResizing, the height set, then
             // locked with DisableResizing.
             resultsDataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
-            // This is twice the control table's height. resultsDVG_Paint covers the top 23 px with
+            // This is twice the control table's height. resultsDGV_Paint covers the top 23 px with
             // group captions, and the bottom-aligned column names use the lower half.
             resultsDataGridView.ColumnHeadersHeight = 46;
             resultsDataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -971,8 +970,8 @@ namespace VelveMex
 
             for (int i = 0; i < resultsDataGridView.Columns.Count; i++)
             {
-                int size2 = TextRenderer.MeasureText(headerTexts[i], new Font(semiboldFont.Families[0], 10)).Width + 25;
-                resultsDataGridView.Columns[i].Width = size2;
+                int columnWidth = TextRenderer.MeasureText(headerTexts[i], new Font(semiboldFont.Families[0], 10)).Width + 25;
+                resultsDataGridView.Columns[i].Width = columnWidth;
                 resultsDataGridView.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
             }
             // Clearing tableShort makes the following call collapse, so the allele table always
@@ -1138,7 +1137,7 @@ namespace VelveMex
         /// only the newly exposed strip were repainted, bands drawn at their old positions would
         /// remain.
         /// </summary>
-        private void DataGridView1_Scroll(object sender, ScrollEventArgs e)
+        private void resultsDataGridView_Scroll(object sender, ScrollEventArgs e)
         {
             resultsDataGridView.Invalidate();
         }
@@ -1178,7 +1177,7 @@ namespace VelveMex
         /// visible from x 120 to x 520 give a band at (120, 1) sized 399×23. Column 0 belongs to no
         /// group.
         /// </summary>
-        private void resultsDVG_Paint(object sender, PaintEventArgs e)
+        private void resultsDGV_Paint(object sender, PaintEventArgs e)
         {
             if (Program.pcrType!=0)
             {
@@ -1895,9 +1894,9 @@ namespace VelveMex
                     outputFile.WriteLine(resultsValidityLabel.Text);
                     foreach (DataGridViewRow row in resultsDataGridView.Rows)
                     {
-                        string name = "";
-                        for (int i = 0; i < row.Cells.Count; i++) name += Convert.ToString(row.Cells[i].Value) + ";";
-                        outputFile.WriteLine(name);
+                        string line = "";
+                        for (int i = 0; i < row.Cells.Count; i++) line += Convert.ToString(row.Cells[i].Value) + ";";
+                        outputFile.WriteLine(line);
                     }
                 }
             }
