@@ -37,7 +37,7 @@ namespace VelveMex
             // One narrow label column and twelve well columns fill the width between a 31 left and
             // 48 right margin; the heading row and eight plate rows fill the height down to 30
             // from the bottom.
-            int drawnTop = 30 + ((int)fontTitle.Height * 2);
+            int drawnTop = 30 + (fontTitle.Height * 2);
             int labelWidth = 20;
             int cellWidth = (int)(((double)page.Width - 31 - 48 - labelWidth) / 12);
             int cellHeight = (int)(((double)page.Height - drawnTop - 30 - fontWellB.Height * 2) / 8);
@@ -51,7 +51,7 @@ namespace VelveMex
                 gfx.DrawRectangle(pen, rect);
                 gfx.DrawString((col + 1).ToString("00"), fontWellB, XBrushes.Black, rect, XStringFormats.Center);
             }
-            int plateTop = drawnTop + (int)fontWellB.Height * 2;
+            int plateTop = drawnTop + fontWellB.Height * 2;
             for (int row = 0; row < 8; row++)
             {
                 XRect rect = new XRect(31, plateTop + row * cellHeight, labelWidth, cellHeight);

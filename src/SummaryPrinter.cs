@@ -30,7 +30,7 @@ namespace VelveMex
 
             // The table starts two title font heights below the title's top, so the title line
             // never overlaps the heading row.
-            int drawnTop = 30 + ((int)fontTitle.Height * 2);
+            int drawnTop = 30 + (fontTitle.Height * 2);
             // Width left after a 31 left and 48 right margin, split over eight columns (sample
             // plus seven mutations). For example, a page 842 wide gives (842 - 79) / 8 = 95.375,
             // cut to 95.
