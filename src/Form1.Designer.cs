@@ -84,7 +84,7 @@ namespace VelveMex
             this.collapseTableButton = new System.Windows.Forms.Button();
             this.labelResults = new System.Windows.Forms.Label();
             this.resultsBorderPanel = new System.Windows.Forms.Panel();
-            this.resultsDataGridView = new VelveMex.CustomDataGrivView();
+            this.resultsDataGridView = new VelveMex.CustomDataGridView();
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.PCRPanel.SuspendLayout();
@@ -1084,7 +1084,7 @@ namespace VelveMex
         private System.Windows.Forms.Label labelResults;
         private System.Windows.Forms.Button tableSettingsButtonSq;
         private System.Windows.Forms.Button collapseTableButtonSq;
-        public CustomDataGrivView resultsDataGridView;
+        public CustomDataGridView resultsDataGridView;
         private System.Windows.Forms.Button resultsKbutton;
         private System.Windows.Forms.Button resultsCbutton;
         private System.Windows.Forms.Button resultsSbutton;

@@ -1860,7 +1860,7 @@ namespace VelveMex
                         }
                     }
                 }
-                SolutionCalcFrom solutionCalcForm = new SolutionCalcFrom(solutionsData);
+                SolutionCalcForm solutionCalcForm = new SolutionCalcForm(solutionsData);
                 solutionCalcForm.ShowDialog();
             }
         }

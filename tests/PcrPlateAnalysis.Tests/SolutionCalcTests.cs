@@ -16,7 +16,7 @@ namespace PcrPlateAnalysis.Tests
             {
                 if (Program.pcrType != 0) App.Click("controlPCRTabButton");
                 App.Form.fillResultsTable("Данные пригодны. Контроли пройдены.", new List<string>(rows));
-                App.OnDialog<SolutionCalcFrom>(d =>
+                App.OnDialog<SolutionCalcForm>(d =>
                 {
                     seen = App.Find<DataGridView>("solutionsDataGridView").Rows.Cast<DataGridViewRow>()
                         .Select(r => string.Join(";", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();

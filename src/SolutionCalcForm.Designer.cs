@@ -1,6 +1,6 @@
 namespace VelveMex
 {
-    partial class SolutionCalcFrom
+    partial class SolutionCalcForm
     {
         /// <summary>
         /// Обязательная переменная конструктора.
@@ -113,14 +113,14 @@ namespace VelveMex
             this.okButton.TabIndex = 1;
             this.okButton.UseVisualStyleBackColor = false;
             // 
-            // SolutionCalcFrom
+            // SolutionCalcForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(584, 262);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.solutionsDataGridView);
-            this.Name = "SolutionCalcFrom";
+            this.Name = "SolutionCalcForm";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Расчёт разведений";

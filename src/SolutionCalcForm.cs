@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace VelveMex
 {
-    public partial class SolutionCalcFrom : Form
+    public partial class SolutionCalcForm : Form
     {
         private static FormFontCollection normalFont = new FormFontCollection();
         private static FormFontCollection semiboldFont = new FormFontCollection();
@@ -16,7 +16,7 @@ namespace VelveMex
         /// times too concentrated, so the new dilution is the current one times 2^ΔCt, shown as
         /// 1/N: 1/5 with ΔCt -6.0 gives 1/320.
         /// </summary>
-        public SolutionCalcFrom(List<List<string>> solutionsData)
+        public SolutionCalcForm(List<List<string>> solutionsData)
         {
             InitializeComponent();
 

@@ -8,9 +8,9 @@ namespace VelveMex
     /// The results grid. Form1 paints the group captions over its header itself, so the grid only
     /// needs double buffering to repaint them without flicker.
     /// </summary>
-    public class CustomDataGrivView : DataGridView
+    public class CustomDataGridView : DataGridView
     {
-        public CustomDataGrivView()
+        public CustomDataGridView()
         {
             DoubleBuffered = true;
         }
