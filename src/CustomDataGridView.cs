@@ -22,14 +22,30 @@ namespace VelveMex
         /// </summary>
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
+            if (ColumnCount == 1) scrollToFirstColumn();
+            base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// Mono also keeps it when the rows are cleared, and the first new row then scrolls back
+        /// to its first cell before the row has its values, painting it empty on the way. Clearing
+        /// the rows scrolls back first.
+        /// </summary>
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            if (RowCount == 0) scrollToFirstColumn();
+            base.OnRowsRemoved(e);
+        }
+
+        private void scrollToFirstColumn()
+        {
             FieldInfo firstShownColumn = typeof(DataGridView).GetField("first_col_index", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (ColumnCount == 1 && firstShownColumn != null)
+            if (firstShownColumn != null)
             {
                 firstShownColumn.SetValue(this, 0);
                 HorizontalScrollBar.Value = 0;
                 HorizontalScrollingOffset = 0;
             }
-            base.OnColumnAdded(e);
         }
 
         protected override DataGridViewRowCollection CreateRowsInstance()

@@ -144,5 +144,25 @@ namespace PcrPlateAnalysis.Tests
                 App.Tab(0);
             });
         }
+
+        [Fact]
+        public void alleleTableScrolledSidewaysIsProcessedAgain()
+        {
+            App.Run(() =>
+            {
+                process(1, "allele.xml");
+                // Five rows take the vertical scroll bar, which the second paint shows.
+                PaintEventArgs paint = new PaintEventArgs(App.Grid.CreateGraphics(), App.Grid.ClientRectangle);
+                App.Raise(App.Grid, "OnPaint", paint);
+                App.Raise(App.Grid, "OnPaint", paint);
+                HScrollBar sideways = App.Grid.Controls.OfType<HScrollBar>().First();
+                sideways.Value = sideways.LargeChange;
+                App.Raise(sideways, "OnScroll", new ScrollEventArgs(ScrollEventType.LargeIncrement, sideways.Value));
+                Program.processPlates();
+                App.Raise(App.Grid, "OnPaint", paint);
+                Assert.Equal("Положительный", App.Rows()["Образец 3"][8]);
+                App.Tab(0);
+            });
+        }
     }
 }
